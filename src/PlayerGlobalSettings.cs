@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PlayerGlobalSettings : MonoBehaviour
+{
+    public static PlayerGlobalSettings Instance;
+
+    public int botLevel;
+
+    void Awake() { Instance = this; }
+}
